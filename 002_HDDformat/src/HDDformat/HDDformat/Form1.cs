@@ -73,6 +73,7 @@ namespace HDDformat
         private Bitmap _formBitmap = null;
         private bool blnOnOff;
         private int g_CancelWindowMsg;
+        private static readonly object logLock = new object();
 
         //******************************************************************
         /// <summary>
@@ -1149,6 +1150,11 @@ namespace HDDformat
         //******************************************************************
         private void LogOut(string strMsg)
         {
+            lock (logLock)
+            {
+                File.AppendAllText(Path.Combine(Application.StartupPath, "HDDformat.log"),
+                                   DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss ") + strMsg + Environment.NewLine);
+            }
         }
     }
 }
