@@ -43,6 +43,7 @@ static int lit_index = -1;
 void SearchDevice(void)
 {
     const char *name = getenv("USBLIB_DEVICES");
+    const char *slash = name ? strrchr(name, '/') : NULL;
     FILE *fp = name ? fopen(name, "r") : NULL;
     char line[1024];
 
@@ -58,10 +59,10 @@ void SearchDevice(void)
         while (n < FIELDS && rest != NULL) field[n++] = strsep(&rest, "|");
         if (n < FIELDS) continue;
 
-        if (field[0][0] == '/' || strrchr(name, '/') == NULL)
+        if (field[0][0] == '/' || slash == NULL)
             snprintf(d->path, sizeof d->path, "%s", field[0]);
         else
-            snprintf(d->path, sizeof d->path, "%.*s/%s", (int)(strrchr(name, '/') - name), name, field[0]);
+            snprintf(d->path, sizeof d->path, "%.*s/%s", (int)(slash - name), name, field[0]);
         d->vid = (unsigned int)strtoul(field[1], NULL, 16);
         d->pid = (unsigned int)strtoul(field[2], NULL, 16);
         d->volume = 0;

@@ -26,7 +26,7 @@ namespace HDDformat.Tests
             Directory.CreateDirectory(Dir);
         }
 
-        /// <summary>One disk a line: image, drive letters, size in MB, product.</summary>
+        /// <summary>Writes the devices file, one disk a line ({dir} standing for Dir).</summary>
         public static void Disks(params string[] disks)
         {
             string file = Path.Combine(Dir, "devices.txt");
