@@ -53,6 +53,48 @@ namespace HDDformat.Tests
         }
 
         [Fact]
+        public void Fat32OfDiskWithoutDriveLetterIsFormattedThroughFormatFunc()
+        {
+            string image = Harness.Image("fat32.img");
+            Harness.Disks(image + "|0411|01de||16000|Maker|Disk One|S1");
+
+            this.Format(true);
+            Assert.Equal(Res.CompleteMes + "(FAT32)", this.Execute());
+            Assert.Equal("FAT32   ", Harness.BootSector(image, 82, 8));
+        }
+
+        [Fact]
+        public void Fat32OfThirtyTwoGigabytesAndMoreKeepsTheWindowResponding()
+        {
+            string image = Harness.Image("fat32.img");
+            Harness.Disks(image + "|0411|0240|F|500000|Maker|Disk Two|S2");
+            this.Format(true);
+
+            // The drive letter is mounted 11 s after the start, then found within 5 s.
+            DateTime start = DateTime.Now, last = start;
+            double maxGap = 0;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                maxGap = Math.Max(maxGap, (DateTime.Now - last).TotalSeconds);
+                last = DateTime.Now;
+                if ((last - start).TotalSeconds > 11) Directory.CreateDirectory("F:");
+            };
+            timer.Start();
+            try
+            {
+                Assert.Equal(Res.CompleteMes + "(FAT32)", this.Execute());
+            }
+            finally
+            {
+                timer.Dispose();
+                Directory.Delete("F:");
+            }
+            Assert.Equal("FAT32   ", Harness.BootSector(image, 82, 8));
+            Assert.True(maxGap < 0.9, "the window froze for " + maxGap + " s");
+        }
+
+        [Fact]
         public void NtfsIsFormattedThroughFormatFunc()
         {
             string image = Harness.Image("ntfs.img");
@@ -72,6 +114,12 @@ namespace HDDformat.Tests
             this.Format(false);
             Assert.Equal(Res.FailerMes + "(NTFS)\n" + Res.ErrDeviceNotOpen + "\n" + Res.RetryMes, this.Execute());
             Assert.True(Harness.Get<Button>(this.form, "btnFormat").Enabled);
+            this.form.Close();
+
+            // Format.com fails on FAT32 under 32 GB
+            Harness.Disks("{dir}/missing.img|0411|01de|E|16000|Maker|Disk One|S1");
+            this.Format(true);
+            Assert.Equal(Res.FailerMes + "(FAT32)\n" + Res.ErrDeviceNotFound + "\n" + Res.RetryMes, this.Execute());
         }
 
         [Fact]

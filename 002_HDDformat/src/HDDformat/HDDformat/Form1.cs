@@ -580,7 +580,13 @@ namespace HDDformat
                             // progress 100%のゲージを表示出来ないため、最低限の進捗を徐々にプログレスバーに反映させる。
 
                             System.TimeSpan diff = System.DateTime.Now - sTime;
-                            System.Threading.Thread.Sleep((int)diff.TotalSeconds / 10 * 1000);
+                            // 待つ間も画面を止めず、フォーマット完了をすぐに検知する
+                            System.DateTime wTime = System.DateTime.Now.AddSeconds((int)diff.TotalSeconds / 10);
+                            while (this.blnOnOff == true && System.DateTime.Now < wTime)
+                            {
+                                System.Threading.Thread.Sleep(100);
+                                Application.DoEvents();
+                            }
                             this.LogOut("Wait " + ((int)diff.TotalSeconds / 10 * 1000).ToString());
                             if (this.progressBar1.Value <= 98)
                             {
@@ -720,10 +726,13 @@ namespace HDDformat
             new System.Diagnostics.ProcessStartInfo();
 
             // 32GB未満のUSBHDDのフォーマット形式がFAT32の場合、プロセスを介してフォーマットを行う
-            if (objDevInfo.DiskSizeGB < 32 && isFat32 == true)
+            // ドライブレターが無い場合は、Format.comを使えないのでDLLを介してフォーマットする
+            if (objDevInfo.DiskSizeGB < 32 && isFat32 == true && objDevInfo.Volume.Length > 0)
             {
                 LogOut("FormatFunc Call Format.com");
                 isFormatCom = true;
+                // Format.comが完了しなければ、Device Not Foundで失敗とする
+                FormatRet = (int)USBDll.FormatRet.FR_DeviceNotFound;
                 String driveLetter = objDevInfo.Volume.Substring(0, 2);
                 System.Diagnostics.Process proc = new System.Diagnostics.Process();
                 proc.StartInfo.FileName = "Format.com";
@@ -750,6 +759,7 @@ namespace HDDformat
                 String outText = proc.StandardOutput.ReadToEnd();
 
                 proc.WaitForExit();
+                proc.Dispose();
                 
                 LogOut("FormatFunc Call Format.com ret=[" + outText + "]");
 
@@ -800,6 +810,7 @@ namespace HDDformat
                         String outText = proc.StandardOutput.ReadToEnd();
 
                         proc.WaitForExit();
+                        proc.Dispose();
                         
                         LogOut("FormatFunc Call Format.com ret=[" + outText + "]");
 
