@@ -88,7 +88,7 @@ namespace HDDformat.Tests
             finally
             {
                 timer.Dispose();
-                Directory.Delete("F:");
+                if (Directory.Exists("F:")) Directory.Delete("F:");
             }
             Assert.Equal("FAT32   ", Harness.BootSector(image, 82, 8));
             Assert.True(maxGap < 0.9, "the window froze for " + maxGap + " s");
