@@ -11,5 +11,5 @@ for image in $(grep -v '^#' devices.txt | cut -d'|' -f1); do
   [ -e "$image" ] || truncate -s 64M "$image"
 done
 export LANG=C.UTF-8 FC_LANG=ja MONO_HELP_VIEWER=xchm USBLIB_DEVICES=$PWD/devices.txt PATH=$PWD:$PATH LD_LIBRARY_PATH=$PWD/USBLib
-cd ../002_HDDformat/src/bin/Debug/net48 || exit 1
+cd ../src/HDDformat/bin/Debug/net48 || exit 1
 exec mono HDDformat.exe
