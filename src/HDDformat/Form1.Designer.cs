@@ -117,7 +117,7 @@ namespace HDDformat
             this.button1.TabIndex = 4;
             this.button1.Text = "アクセスランプが存在しない製品の確認方法";
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.lblAccessLamp_Click);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // pictureBox2
             // 
@@ -417,10 +417,10 @@ namespace HDDformat
             this.btnMin.TabIndex = 8;
             this.btnMin.UseVisualStyleBackColor = true;
             this.btnMin.Click += new System.EventHandler(this.btnMin_Click);
-            this.btnMin.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnMax_MouseDown);
-            this.btnMin.MouseEnter += new System.EventHandler(this.btnMax_MouseEnter);
-            this.btnMin.MouseLeave += new System.EventHandler(this.btnMax_MouseLeave);
-            this.btnMin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnMax_MouseUp);
+            this.btnMin.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTitleBar_MouseDown);
+            this.btnMin.MouseEnter += new System.EventHandler(this.btnTitleBar_MouseEnter);
+            this.btnMin.MouseLeave += new System.EventHandler(this.btnTitleBar_MouseLeave);
+            this.btnMin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnTitleBar_MouseUp);
             // 
             // btnHelp
             // 
@@ -431,11 +431,11 @@ namespace HDDformat
             this.btnHelp.Size = new System.Drawing.Size(22, 21);
             this.btnHelp.TabIndex = 8;
             this.btnHelp.UseVisualStyleBackColor = true;
-            this.btnHelp.Click += new System.EventHandler(this.btnMax_Click);
-            this.btnHelp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnMax_MouseDown);
-            this.btnHelp.MouseEnter += new System.EventHandler(this.btnMax_MouseEnter);
-            this.btnHelp.MouseLeave += new System.EventHandler(this.btnMax_MouseLeave);
-            this.btnHelp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnMax_MouseUp);
+            this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
+            this.btnHelp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTitleBar_MouseDown);
+            this.btnHelp.MouseEnter += new System.EventHandler(this.btnTitleBar_MouseEnter);
+            this.btnHelp.MouseLeave += new System.EventHandler(this.btnTitleBar_MouseLeave);
+            this.btnHelp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnTitleBar_MouseUp);
             // 
             // btnX
             // 
@@ -447,10 +447,10 @@ namespace HDDformat
             this.btnX.TabIndex = 8;
             this.btnX.UseVisualStyleBackColor = true;
             this.btnX.Click += new System.EventHandler(this.btnX_Click);
-            this.btnX.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnMax_MouseDown);
-            this.btnX.MouseEnter += new System.EventHandler(this.btnMax_MouseEnter);
-            this.btnX.MouseLeave += new System.EventHandler(this.btnMax_MouseLeave);
-            this.btnX.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnMax_MouseUp);
+            this.btnX.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTitleBar_MouseDown);
+            this.btnX.MouseEnter += new System.EventHandler(this.btnTitleBar_MouseEnter);
+            this.btnX.MouseLeave += new System.EventHandler(this.btnTitleBar_MouseLeave);
+            this.btnX.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnTitleBar_MouseUp);
             // 
             // imgOther
             // 
@@ -475,7 +475,7 @@ namespace HDDformat
             this.lblTagFat32.TabIndex = 0;
             this.lblTagFat32.Text = "FAT32";
             this.lblTagFat32.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblTagFat32.Click += new System.EventHandler(this.btnTag_Click);
+            this.lblTagFat32.Click += new System.EventHandler(this.lblTag_Click);
             // 
             // groupBox4
             // 
@@ -494,7 +494,7 @@ namespace HDDformat
             this.lblTagNtfs.TabIndex = 0;
             this.lblTagNtfs.Text = "NTFS";
             this.lblTagNtfs.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblTagNtfs.Click += new System.EventHandler(this.btnTag_Click);
+            this.lblTagNtfs.Click += new System.EventHandler(this.lblTag_Click);
             // 
             // Form1
             // 
@@ -528,7 +528,7 @@ namespace HDDformat
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "HDDformat";
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseMove_1);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseMove);
             this.grpMessage.ResumeLayout(false);
             this.grpAccess.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();

@@ -129,22 +129,22 @@ namespace HDDformat
         /// フォームのドラッグ移動用メソッド
         /// </summary>
         //******************************************************************
-        private void Form1_MouseMove_1(object sender, MouseEventArgs e)
+        private void Form1_MouseMove(object sender, MouseEventArgs e)
         {
             //左クリックされている時
             if (e.Button == MouseButtons.Left)
             {
                 //移動した大きさ
-                int height = e.X - this.lastMouseDownPoint.X;
-                int width = e.Y - this.lastMouseDownPoint.Y;
+                int moveX = e.X - this.lastMouseDownPoint.X;
+                int moveY = e.Y - this.lastMouseDownPoint.Y;
 
                 //表示される矩形の大きさを変える
                 if ((this.resizeStatus & WinAppSpace.ExFormDragResizer.ResizeDirection.Move) ==
                     WinAppSpace.ExFormDragResizer.ResizeDirection.Move)
                 {
                     //左上位置を移動させる
-                    this.Left += height;
-                    this.Top += width;
+                    this.Left += moveX;
+                    this.Top += moveY;
                 }
             }
             else
@@ -288,7 +288,7 @@ namespace HDDformat
         /// アクセスランプが存在しない製品の確認方法ボタンタッチ時
         /// </summary>
         //******************************************************************
-        private void lblAccessLamp_Click(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             //テキストボックスの内容をアクセスランプについて の内容に変更
             label8.Text = Properties.Resources.CheckAccessLampCap;
@@ -1045,7 +1045,7 @@ namespace HDDformat
         //******************************************************************
         // ファイルシステム説明制御
         //******************************************************************
-        private void btnTag_Click(object sender, EventArgs e)
+        private void lblTag_Click(object sender, EventArgs e)
         {
             Control x = (Control)sender;
 
@@ -1079,7 +1079,7 @@ namespace HDDformat
         //******************************************************************
         // ヘルプボタン押下時の処理
         //******************************************************************
-        private void btnMax_Click(object sender, EventArgs e)
+        private void btnHelp_Click(object sender, EventArgs e)
         {
             Control x = new Control();
             Help.ShowHelp(x, ".\\HDDFORMATTER.chm");
@@ -1088,7 +1088,7 @@ namespace HDDformat
         //******************************************************************
         // タイトルバーボタン（ヘルプ・最小化・閉じる）制御
         //******************************************************************
-        private void btnMax_MouseDown(object sender, MouseEventArgs e)
+        private void btnTitleBar_MouseDown(object sender, MouseEventArgs e)
         {
             Button btn = (Button)sender;
             if (btn.Name == "btnHelp")
@@ -1105,7 +1105,7 @@ namespace HDDformat
             }
         }
 
-        private void btnMax_MouseEnter(object sender, EventArgs e)
+        private void btnTitleBar_MouseEnter(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
             if (btn.Name == "btnHelp")
@@ -1122,7 +1122,7 @@ namespace HDDformat
             }
         }
 
-        private void btnMax_MouseLeave(object sender, EventArgs e)
+        private void btnTitleBar_MouseLeave(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
             if (btn.Name == "btnHelp")
@@ -1139,7 +1139,7 @@ namespace HDDformat
             }
         }
 
-        private void btnMax_MouseUp(object sender, MouseEventArgs e)
+        private void btnTitleBar_MouseUp(object sender, MouseEventArgs e)
         {
             Button btn = (Button)sender;
             if (btn.Name == "btnHelp")
