@@ -19,9 +19,7 @@ namespace HDDformat
         {
             get
             {
-                string buf = "";
-                buf = CVendor.GetVendorName((int)(this.VID));
-                return buf;
+                return CVendor.GetVendorName((int)this.VID);
             }
         }
 
@@ -45,9 +43,7 @@ namespace HDDformat
         {
             get
             {
-                UInt32 ret = 0;
-                ret = this.DiskSize / 1000;
-                return ret;
+                return this.DiskSize / 1000;
             }
         }
 
@@ -55,9 +51,7 @@ namespace HDDformat
         {
             get
             {
-                UInt32 ret = 0;
-                ret = this.DiskSize;
-                return ret;
+                return this.DiskSize;
             }
         }
         
@@ -104,8 +98,7 @@ namespace HDDformat
 
         public override string ToString()
         {
-            string ret = "";
-            ret =
+            return
             ("[" + this.Manufacturer + "]                    ").Substring(0, 10) +
             " " +
             ("[" + this.Product + "]                         ").Substring(0, 25) +
@@ -113,7 +106,6 @@ namespace HDDformat
             (Properties.Resources.LblDriveInfoDSize + "[" + this.DSize + "]               ").Substring(0, 15) +
             " " +
             Properties.Resources.LblDriveInfoDrive + "[" + this.Volume + "]";
-            return ret;
         }
     }
 }

@@ -330,8 +330,7 @@ namespace HDDformat
 
             KillThread();
 
-            CDevInfo objDevInfo;
-            objDevInfo = (CDevInfo)comboBox1.SelectedItem;
+            CDevInfo objDevInfo = (CDevInfo)comboBox1.SelectedItem;
             selectIndex = objDevInfo.DeviceIndex;
             comboSelectedIndex = comboBox1.SelectedIndex;
 
@@ -446,8 +445,7 @@ namespace HDDformat
         {
             if (comboBox1.SelectedIndex < 0) return;
 
-            CDevInfo objDevInfo;
-            objDevInfo = (CDevInfo)comboBox1.SelectedItem;
+            CDevInfo objDevInfo = (CDevInfo)comboBox1.SelectedItem;
             selectIndex = objDevInfo.DeviceIndex;
 
             label4.ForeColor = System.Drawing.Color.Black;
@@ -723,8 +721,6 @@ namespace HDDformat
         //******************************************************************
         private void FormatProc()
         {
-            new System.Diagnostics.ProcessStartInfo();
-
             // 32GB未満のUSBHDDのフォーマット形式がFAT32の場合、プロセスを介してフォーマットを行う
             // ドライブレターが無い場合は、Format.comを使えないのでDLLを介してフォーマットする
             if (objDevInfo.DiskSizeGB < 32 && isFat32 == true && objDevInfo.Volume.Length > 0)
