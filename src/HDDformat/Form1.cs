@@ -627,7 +627,7 @@ namespace HDDformat
             // 7: UpdatePropertyError
             // 8: GetProcAddressError
             // 9: FormatDeviceLock
-            if (FormatRet == 0) 
+            if (FormatRet == (int)USBDll.FormatRet.FR_Normal)
             {
                 label4.ForeColor = System.Drawing.Color.Black;
                 label4.Text = Properties.Resources.CompleteMes + (isFat32 ? "(FAT32)" : "(NTFS)");
@@ -636,49 +636,49 @@ namespace HDDformat
             {
                 label4.ForeColor = System.Drawing.Color.Red;
                 label4.Text = Properties.Resources.FailerMes + (isFat32 ? "(FAT32)" : "(NTFS)") + "\n";
-                switch (FormatRet)
+                switch ((USBDll.FormatRet)FormatRet)
                 {
-                    case 1:
+                    case USBDll.FormatRet.FR_DeviceNotFound:
                         this.label4.Text += Properties.Resources.ErrDeviceNotFound + "\n";
                         this.label4.Text += Properties.Resources.RetryMes;
                         break;
 
-                    case 2:
+                    case USBDll.FormatRet.FR_DriveLockFailed:
                         this.label4.Text += Properties.Resources.ErrDriveInUse + "\n"
                                           + Properties.Resources.ReCheckMes;
                         break;
 
-                    case 3:
+                    case USBDll.FormatRet.FR_DeviceOpenError:
                         this.label4.Text += Properties.Resources.ErrDeviceNotOpen + "\n";
                         this.label4.Text += Properties.Resources.RetryMes;
                         break;
 
-                    case 4:
+                    case USBDll.FormatRet.FR_CreateDiskError:
                         this.label4.Text += Properties.Resources.ErrCreatePartitionFailer + "\n(FR_CreateDiskError)\n";
                         this.label4.Text += Properties.Resources.RetryMes;
                         break;
 
-                    case 5:
+                    case USBDll.FormatRet.FR_SetDriveLayoutError:
                         this.label4.Text += Properties.Resources.ErrCreatePartitionFailer + "\n(FR_SetDriveLayoutError)\n";
                         this.label4.Text += Properties.Resources.RetryMes;
                         break;
 
-                    case 6:
+                    case USBDll.FormatRet.FR_DiskVerifyError:
                         this.label4.Text += Properties.Resources.ErrCreatePartitionFailer + "\n(FR_DiskVerifyError)\n";
                         this.label4.Text += Properties.Resources.RetryMes;
                         break;
 
-                    case 7:
+                    case USBDll.FormatRet.FR_UpdatePropertyError:
                         this.label4.Text += Properties.Resources.ErrCreatePartitionFailer + "\n(FR_UpdatePropertyError)\n";
                         this.label4.Text += Properties.Resources.RetryMes;
                         break;
 
-                    case 8:
+                    case USBDll.FormatRet.FR_GetProcAddressError:
                         this.label4.Text += Properties.Resources.ErrNTFSFormatFailer + "\n(FR_GetProcAddressError)\n";
                         this.label4.Text += Properties.Resources.RetryMes;
                         break;
 
-                    case 9:
+                    case USBDll.FormatRet.FR_FormatDeviceLock:
                         this.label4.Text += Properties.Resources.ErrNTFSFormatFailer + "\n(FR_FormatDeviceLock)";
                         this.label4.Text += Properties.Resources.ErrDeviceCantLock + "\n";
                         this.label4.Text += Properties.Resources.RetryMes;
@@ -762,7 +762,7 @@ namespace HDDformat
                 if (outText.IndexOf(Properties.Resources.CompleteFormatComMes) >= 0)
                 {
                     // 2GB以下のFAT32形式は、Device Not Foundで終了するので、フォーマット成功してたら、FormatRetを０で更新。
-                    FormatRet = 0;
+                    FormatRet = (int)USBDll.FormatRet.FR_Normal;
                 }
             }
             else
@@ -771,7 +771,7 @@ namespace HDDformat
                 FormatRet = USBDll.FormatFunc(objDevInfo.DevicePath, isFat32);
                 LogOut("FormatFunc ret=[" + FormatRet.ToString() + "]");
 
-                if (FormatRet != 0)
+                if (FormatRet != (int)USBDll.FormatRet.FR_Normal)
                 {
                     LogOut("FormatFunc retry!");
                     // formatFunc（NTFSフォーマット）が失敗した場合リトライ
@@ -813,7 +813,7 @@ namespace HDDformat
                         if (outText.IndexOf(Properties.Resources.CompleteFormatComMes) >= 0)
                         {
                             // 2GB以下のFAT32形式は、Device Not Foundで終了するので、フォーマット成功してたら、FormatRetを０で更新。
-                            FormatRet = 0;
+                            FormatRet = (int)USBDll.FormatRet.FR_Normal;
                         }
                     }
                     // リトライ２回目
